@@ -7,6 +7,54 @@ using stagesldemo;
 namespace stagesldemo
 {
     /// <summary>
+    /// The main window: each button runs one StageSL call, and any exception it throws is shown.
+    /// </summary>
+    public partial class Form1 : Form
+    {
+        public Form1()
+        {
+            InitializeComponent();
+        }
+
+        private void launchButton_Click(object sender, EventArgs e)
+        {
+            Run(() => StageSL.launch(commandLineTextBox.Text));
+        }
+
+        private void callButton_Click(object sender, EventArgs e)
+        {
+            Run(() =>
+            {
+                object result = StageSL.synchCallArgs(methodTextBox.Text, argumentsTextBox.Lines);
+                resultTextBox.Text = result == null ? "null" :
+                    string.Format("{0} ({1})", result, result.GetType().Name);
+            });
+        }
+
+        private void callAsyncButton_Click(object sender, EventArgs e)
+        {
+            Run(() => StageSL.asynchCallArgs(methodTextBox.Text, argumentsTextBox.Lines));
+        }
+
+        private void shutdownButton_Click(object sender, EventArgs e)
+        {
+            Run(StageSL.shutdown);
+        }
+
+        private void Run(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+        }
+    }
+
+    /// <summary>
     /// Mirrors the native value record: a type tag plus one 64-bit slot holding an int, the bits of
     /// a double, or a pointer, so a field layout change breaks every native call.
     /// </summary>

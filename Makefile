@@ -6,7 +6,7 @@ FILE ?= README.md
 
 all: $(STAGESL)
 	dotnet build tests/tests.csproj
-	dotnet build 001_AxijactivexLib/example/example.csproj
+	dotnet build AxijactivexLib/example/example.csproj
 
 $(STAGESL): stubs/stagesl/stagesl.c
 	gcc -shared -fPIC -O2 -Wall -o $@ $<
@@ -15,9 +15,9 @@ test: all
 	$(RUN) dotnet test tests/tests.csproj --no-build
 
 demo: all
-	$(RUN) mono 002_stagesldemo/bin/Debug/net48/stagesldemo.exe
+	$(RUN) mono stagesldemo/bin/Debug/net48/stagesldemo.exe
 
 example: all
-	$(RUN) mono 001_AxijactivexLib/example/bin/Debug/net48/example.exe $(FILE)
+	$(RUN) mono AxijactivexLib/example/bin/Debug/net48/example.exe $(FILE)
 
 .PHONY: all test demo example

@@ -183,8 +183,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLastErrorMessage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = ocx.GetLastErrorMessage();
-            return retval;
+            return ocx.GetLastErrorMessage();
         }
         
         /// <summary>
@@ -196,8 +195,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLastErrorTrace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = ocx.GetLastErrorTrace();
-            return retval;
+            return ocx.GetLastErrorTrace();
         }
         
         /// <summary>
@@ -210,8 +208,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCall", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCall(name);
-            return retval;
+            return ocx.SyncCall(name);
         }
         
         public virtual object SyncCallArg(string name, object arg0)
@@ -220,8 +217,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArg(name, arg0);
-            return retval;
+            return ocx.SyncCallArg(name, arg0);
         }
         
         public virtual object SyncCallArgArg(string name, object arg0, object arg1)
@@ -230,8 +226,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArgArg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArgArg(name, arg0, arg1);
-            return retval;
+            return ocx.SyncCallArgArg(name, arg0, arg1);
         }
         
         public virtual object SyncCallArgArgArg(string name, object arg0, object arg1, object arg2)
@@ -240,8 +235,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArgArgArg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArgArgArg(name, arg0, arg1, arg2);
-            return retval;
+            return ocx.SyncCallArgArgArg(name, arg0, arg1, arg2);
         }
         
         /// <summary>
@@ -253,8 +247,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArgs", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArgs(name, args);
-            return retval;
+            return ocx.SyncCallArgs(name, args);
         }
         
         protected override void AttachInterfaces()
@@ -435,8 +428,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLastErrorMessage", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = ocx.GetLastErrorMessage();
-            return retval;
+            return ocx.GetLastErrorMessage();
         }
         
         public virtual string GetLastErrorTrace()
@@ -445,8 +437,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("GetLastErrorTrace", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            string retval = ocx.GetLastErrorTrace();
-            return retval;
+            return ocx.GetLastErrorTrace();
         }
         
         public virtual object SyncCall(string name)
@@ -455,8 +446,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCall", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCall(name);
-            return retval;
+            return ocx.SyncCall(name);
         }
         
         public virtual object SyncCallArg(string name, object arg0)
@@ -465,8 +455,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArg(name, arg0);
-            return retval;
+            return ocx.SyncCallArg(name, arg0);
         }
         
         public virtual object SyncCallArgArg(string name, object arg0, object arg1)
@@ -475,8 +464,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArgArg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArgArg(name, arg0, arg1);
-            return retval;
+            return ocx.SyncCallArgArg(name, arg0, arg1);
         }
         
         public virtual object SyncCallArgArgArg(string name, object arg0, object arg1, object arg2)
@@ -485,8 +473,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArgArgArg", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArgArgArg(name, arg0, arg1, arg2);
-            return retval;
+            return ocx.SyncCallArgArgArg(name, arg0, arg1, arg2);
         }
         
         public virtual object SyncCallArgs(string name, object args)
@@ -495,8 +482,7 @@ namespace AxijactivexLib
             {
                 throw new System.Windows.Forms.AxHost.InvalidActiveXStateException("SyncCallArgs", System.Windows.Forms.AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-            object retval = ocx.SyncCallArgs(name, args);
-            return retval;
+            return ocx.SyncCallArgs(name, args);
         }
         
         public virtual void LoadFile(string fileName)

@@ -155,7 +155,7 @@ namespace stagesldemo
             }
             set
             {
-                union_value = (Int64)value;
+                union_value = value;
             }
         }
         public double float8_value
@@ -351,17 +351,6 @@ namespace stagesldemo
             // Convert return value to object
 
             object retobj = null;
-
-            // Copies the returned record's bytes into rawData; rawData is not read afterwards.
-            int size = Marshal.SizeOf(ij_value);
-            byte[] rawData = new byte[size];
-            
-            IntPtr aPtr = Marshal.AllocHGlobal(size);
-            // The last argument tells StructureToPtr to release whatever was at the target first,
-            // which here is an uninitialised new block.
-            Marshal.StructureToPtr(ij_value, aPtr, true);
-            Marshal.Copy(aPtr, rawData, 0, size);
-            Marshal.FreeHGlobal(aPtr);
 
             switch (ij_value.type)
             {
